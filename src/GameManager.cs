@@ -174,6 +174,7 @@ public class GameManager : MonoBehaviour
             if (CurrentLevel + 1 == TotalUnlocked)
             {
                 CurrentLevel += 1;
+                PlayerPrefs.SetInt("CurrentLevel", CurrentLevel);
             }
         }
         if (CurrentLevel < 10)

@@ -14,6 +14,7 @@ public class SoundScript : MonoBehaviour
 		{
 			PlayerPrefs.SetInt("SoundVal", 1);
 		}
+		CheckSound();
 	}
 	
 	public void CheckSound()

@@ -114,6 +114,7 @@ public class Store : MonoBehaviour
 	public void Restore()
 	{
 		Debug.Log("Restore");
+		Prime31.GoogleIAB.queryInventory(new[] { "com.lighthit.noads", "com.lighthit.unlockballs", "com.lighthit.unlockthemes" });
 	}
 	
 	public void Home()
