@@ -23,12 +23,16 @@ public abstract class GameTest : IDisposable
         Console.SetOut(output);
     }
 
-    /// <summary>A new start with these stored PlayerPrefs ("Key=1 Other=2"), then one second of play.</summary>
+    /// <summary>A new start with these stored PlayerPrefs, then one second of play.</summary>
     protected void Start(string prefs = "", int width = 1280, int height = 720)
     {
-        File.WriteAllLines(prefsFile, prefs.Split(' ', StringSplitOptions.RemoveEmptyEntries));
+        Prefs(prefs);
         Restart(width, height);
     }
+
+    /// <summary>Stores these PlayerPrefs ("Key=1 Other=2") for the next start.</summary>
+    protected void Prefs(string prefs) =>
+        File.WriteAllLines(prefsFile, prefs.Split(' ', StringSplitOptions.RemoveEmptyEntries));
 
     /// <summary>A new start that finds what the last one stored.</summary>
     protected void Restart(int width = 1280, int height = 720)
