@@ -265,6 +265,7 @@ public class LevelTests : GameTest
         Assert.Equal(5.71f, Obj("LightObj").transform.localEulerAngles.z, 1);
         Do("wait 1");
         Assert.Equal(-1f, Position("MoveObjectY").y, 2);
+        Assert.Equal(68.9f, Position("Hand").x, 1);
         Do("wait 1");
         Assert.Equal(-2f, Position("MovingPlatform").x, 2);
         Assert.Equal(-0.2f, Obj("LightObj").transform.localEulerAngles.z, 1);
