@@ -38,6 +38,7 @@ namespace UnityEngine
             AudioListener.volume = 1f;
             PlayerPrefs.Reload();
             GoogleIABManager.Clear();
+            GoogleIAB.publicKey = null;
             AdMobAndroid.Clear();
             Advertisement.isInitialized = false;
         }

@@ -35,7 +35,6 @@ namespace Prime31
             purchaseFailedEvent = null;
             queryInventorySucceededEvent = null;
             queryInventoryFailedEvent = null;
-            GoogleIAB.publicKey = null;
         }
 
         internal static void PurchaseSucceeded(GooglePurchase purchase) => purchaseSucceededEvent?.Invoke(purchase);
