@@ -49,7 +49,7 @@ namespace UnityEngine
             var fresh = Scripts().Where(s => !s.released).ToList();
             fresh.ForEach(s => s.released = true);
             foreach (var script in fresh)
-                if (script.gameObject.activeSelf && objects.Contains(script.gameObject))
+                if (Live(script))
                     WakeOne(script);
             StartWoken();
         }
@@ -79,12 +79,15 @@ namespace UnityEngine
             }
         }
 
+        /// <summary>On an active object that is still in the scene (a load may have destroyed it).</summary>
+        static bool Live(MonoBehaviour script) => script.gameObject.activeSelf && objects.Contains(script.gameObject);
+
         static IEnumerable<MonoBehaviour> Scripts() => objects.ToList().SelectMany(o => o.GetComponents<MonoBehaviour>());
 
         static void StartWoken()
         {
             foreach (var script in Scripts())
-                if (script.awoken && !script.started && script.gameObject.activeSelf && objects.Contains(script.gameObject))
+                if (script.awoken && !script.started && Live(script))
                 {
                     script.started = true;
                     Call(script, "Start", null);
@@ -94,7 +97,7 @@ namespace UnityEngine
         static void Each(string methodName)
         {
             foreach (var script in Scripts())
-                if (script.started && script.enabled && script.gameObject.activeSelf && objects.Contains(script.gameObject))
+                if (script.started && script.enabled && Live(script))
                     Call(script, methodName, null);
         }
 
