@@ -122,7 +122,7 @@ public static class Scenes
         game.BlackFade = Obj("BlackFade", false);
         game.LightGlow = Obj("LightGlow");
         game.Levels = Objs("Levels", 100);
-        game.GameBGs = Sprites("GameBGs", 8);
+        game.GameBGs = Sprites("GameBGs", 9);
         game.GameBg = Add<SpriteRenderer>("GameBg");
         game.HelpCanvas = Obj("HelpCanvas");
         Add<HandHelp>("Hand");

@@ -64,6 +64,9 @@ public class GameManager : MonoBehaviour
             case 8:
                 GameBg.sprite = GameBGs[7];
                 break;
+            case 9:
+                GameBg.sprite = GameBGs[8];
+                break;
 
             default:
                 GameBg.sprite = GameBGs[0];

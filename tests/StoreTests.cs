@@ -31,6 +31,8 @@ public class StoreTests : GameTest
         Assert.True(Active("BallsPage"));
         Do("tap Home");
         Assert.Equal("MainMenu", Engine.Scene);
+        Do("tap PlayBtn");
+        Assert.Equal("GameBGs9", Sprite("GameBg"));
     }
 
     [Fact]
