@@ -154,7 +154,7 @@ public class GameManager : MonoBehaviour
     public void MouseUp()
     {
         Debug.Log("mouse exit");
-        if (BallCount <= 5)
+        if (BallCount <= 5 && !IsInvoking("CheckBall"))
         {
             BallShadow.SetActive(false);
             Ball.GetComponent<Rigidbody2D>().gravityScale = 2f;

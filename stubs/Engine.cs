@@ -14,8 +14,8 @@ namespace UnityEngine
     {
         public const float FixedStep = 0.02f;
         internal static readonly List<GameObject> objects = new List<GameObject>();
-        static readonly List<(double due, long order, MonoBehaviour owner, Action action)> timers =
-            new List<(double, long, MonoBehaviour, Action)>();
+        static readonly List<(double due, long order, MonoBehaviour owner, Action action, string method)> timers =
+            new List<(double, long, MonoBehaviour, Action, string)>();
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
         static double now;
         static long order;
@@ -127,10 +127,13 @@ namespace UnityEngine
         }
 
         /// <summary>Runs the action after the delay in game time; it is dropped if its owner is destroyed.</summary>
-        internal static void Schedule(MonoBehaviour owner, float delay, Action action)
+        internal static void Schedule(MonoBehaviour owner, float delay, Action action, string method = null)
         {
-            timers.Add((now + delay, order++, owner, action));
+            timers.Add((now + delay, order++, owner, action, method));
         }
+
+        internal static bool IsScheduled(MonoBehaviour owner, string method) =>
+            timers.Any(t => t.owner == owner && t.method == method);
 
         internal static void Resume(MonoBehaviour owner, IEnumerator routine)
         {

@@ -89,8 +89,10 @@ namespace UnityEngine
 
         public void Invoke(string methodName, float time)
         {
-            Engine.Schedule(this, time, () => Engine.Call(this, methodName, null));
+            Engine.Schedule(this, time, () => Engine.Call(this, methodName, null), methodName);
         }
+
+        public bool IsInvoking(string methodName) => Engine.IsScheduled(this, methodName);
 
         public void StartCoroutine(System.Collections.IEnumerator routine)
         {

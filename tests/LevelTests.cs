@@ -63,8 +63,9 @@ public class LevelTests : GameTest
         Do("release");
         Assert.Equal(2f, Obj("Ball1").GetComponent<Rigidbody2D>().gravityScale);
         Assert.False(Active("Ball1Shadow"));
-        Do("wait 0.2");
+        Do("release", "wait 0.2");
         Assert.True(Active("Ball2"));
+        Assert.False(Active("Ball3"));
         Assert.False(Active("Ball1Img"));
     }
 
