@@ -73,8 +73,8 @@ public class BallScript : MonoBehaviour
         if (coll.gameObject.tag == "switch")
         {
             BallSwitchHit.Play();
-            GameObject Switch_one = GameObject.Find("SwitchOn");
-            Switch_one.SetActive(false);
+            GameObject SwitchOnLight = GameObject.Find("SwitchOn");
+            SwitchOnLight.SetActive(false);
             coll.gameObject.tag = "Untagged";
             GameManager.Instance.OffLightGlow();
             GameManager.Instance.LevelWin = true;
@@ -119,8 +119,8 @@ public class BallScript : MonoBehaviour
         if (coll.gameObject.tag == "switch")
         {
             BallSwitchHit.Play();
-            GameObject Switch_one = GameObject.Find("SwitchOn");
-            Switch_one.SetActive(false);
+            GameObject SwitchOnLight = GameObject.Find("SwitchOn");
+            SwitchOnLight.SetActive(false);
             coll.gameObject.tag = "Untagged";
             GameManager.Instance.LevelWin = true;
             GameManager.Instance.OffLightGlow();

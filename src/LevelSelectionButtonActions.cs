@@ -245,16 +245,16 @@ public class LevelSelectionButtonActions : MonoBehaviour
             // A level is unlocked when its number (i + 1) is at or below the stored count.
             if (i + 1 <= value)
             {
-                int levelPlusOne = i + 1;
+                int levelNumber = i + 1;
                 // Levels 1 to 9 (i from 0 to 8) get a leading zero, so labels read "Level-01" to
                 // "Level-09" and line up with "Level-10" and above.
                 if (i < 9)
                 {
-                    LockText[i].text = "Level-0" + levelPlusOne;
+                    LockText[i].text = "Level-0" + levelNumber;
                 }
                 else
                 {
-                    LockText[i].text = "Level-" + levelPlusOne;
+                    LockText[i].text = "Level-" + levelNumber;
                 }
             }
             else

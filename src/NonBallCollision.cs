@@ -15,8 +15,8 @@ public class NonBallCollision : MonoBehaviour
 		if(coll.gameObject.tag == "switch")
 		{
 			// GameObject.Find only returns active objects, so SwitchOn must still be active here.
-			GameObject SwtichOnLight = GameObject.Find("SwitchOn");
-			SwtichOnLight.SetActive(false);
+			GameObject SwitchOnLight = GameObject.Find("SwitchOn");
+			SwitchOnLight.SetActive(false);
 			
 			// Retagging the switch stops later contacts from running the win again.
 			coll.gameObject.tag = "Untagged";
@@ -33,8 +33,8 @@ public class NonBallCollision : MonoBehaviour
 	{
 		if(collision.gameObject.tag == "switch")
 		{
-			GameObject SwtichOnLight = GameObject.Find("SwitchOn");
-			SwtichOnLight.SetActive(false);
+			GameObject SwitchOnLight = GameObject.Find("SwitchOn");
+			SwitchOnLight.SetActive(false);
 			
 			collision.gameObject.tag = "Untagged";
 			
