@@ -84,7 +84,7 @@ public class GameManager : MonoBehaviour
         TimeVal += 1;
         string minutes = Mathf.Floor(TimeVal / 60).ToString("00");
         string seconds = Mathf.Floor(TimeVal % 60).ToString("00");
-        TimeText.text = "" + minutes + " : " + seconds;
+        TimeText.text = minutes + " : " + seconds;
         Invoke("UpdateTime", 1f);
     }
 

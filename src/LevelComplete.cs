@@ -36,7 +36,7 @@ public class LevelComplete : MonoBehaviour
         PlayButtonClick();
         if (PlayerPrefs.GetInt("CurrentLevel") < 100)
         {
-            PlayerPrefs.SetInt("CurrentLevel", (PlayerPrefs.GetInt("CurrentLevel")) + 1);
+            PlayerPrefs.SetInt("CurrentLevel", PlayerPrefs.GetInt("CurrentLevel") + 1);
             SceneManager.LoadScene("Scene");
         }
         else

@@ -11,15 +11,11 @@ public class UnityAdsExample : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-		string gameId = null;
-		
-		gameId = androidGameId;
-		
 		// Initialises only where ads are supported and not yet initialised, passing the Android
 		// game ID.
 		if(Advertisement.isSupported && !Advertisement.isInitialized)
 		{
-			Advertisement.Initialize(gameId, testMode);
+			Advertisement.Initialize(androidGameId, testMode);
 		}
 		
     }
